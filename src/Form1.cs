@@ -25,8 +25,8 @@ namespace YoutubeFileHack13
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            this.pcGoogleChrome.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"\yfh");
-            this.pcPaypal.Image = System.Drawing.Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"\paypal");
+            this.pcGoogleChrome.Image = System.Drawing.Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "yfh"));
+            this.pcPaypal.Image = System.Drawing.Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "paypal"));
             // The bookmark button is disabled when chrome.exe is not under the per-user
             // LocalApplicationData path, or when the Default profile has no Bookmarks file.
             bool gc = GoogleChromeisInstalled();
@@ -79,9 +79,9 @@ namespace YoutubeFileHack13
                     // shown to the user. Contexts is written as a DWORD, and SetValue creates the
                     // key if it is missing.
                     Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Internet Explorer\\MenuExt\\>> Download This Youtube Video - TorsaNix", "Contexts", 35, RegistryValueKind.DWord);
-                    // A null value name sets the key's default value, which points at the page IE
+                    // An empty value name sets the key's default value, which points at the page IE
                     // runs for the menu entry.
-                    Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Internet Explorer\\MenuExt\\>> Download This Youtube Video - TorsaNix", null, AppDomain.CurrentDomain.BaseDirectory + "syvozo.htm");
+                    Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Internet Explorer\\MenuExt\\>> Download This Youtube Video - TorsaNix", "", AppDomain.CurrentDomain.BaseDirectory + "syvozo.htm");
                 }
                 catch (Exception ex)
                 {
