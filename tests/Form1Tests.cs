@@ -52,7 +52,7 @@ namespace YoutubeFileHack.Tests
 
         void LayChrome(bool bookmarks = true)
         {
-            foreach (var file in bookmarks ? new[] { "Application/chrome.exe", "User Data/Default/Bookmarks" } : new[] { "Application/chrome.exe" })
+            foreach (var file in new[] { "Application/chrome.exe", "User Data/Default/Bookmarks" }.Take(bookmarks ? 2 : 1))
             {
                 var to = Path.Combine(temp, "Google/Chrome", file);
                 Directory.CreateDirectory(Path.GetDirectoryName(to));
@@ -72,18 +72,19 @@ namespace YoutubeFileHack.Tests
         List<string> Click(string button, DialogResult answer = DialogResult.OK)
         {
             var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
+                timer.Tick += (s, e) =>
                 {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
-            Get<Button>(button).PerformClick();
-            timer.Stop();
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                Get<Button>(button).PerformClick();
+            }
             return texts;
         }
 
@@ -169,8 +170,9 @@ namespace YoutubeFileHack.Tests
             Assert.Equal(original, File.ReadAllText(Bookmarks));
 
             Assert.StartsWith("Settings has been added", Click("BtnAddBookmarks", DialogResult.Yes).Last());
-            Assert.Equal(new[] { "Youtube", "Example" }, Names(Bar()));
-            var folder = (Dictionary<string, object>)Bar()[0];
+            var bar = Bar();
+            Assert.Equal(new[] { "Youtube", "Example" }, Names(bar));
+            var folder = (Dictionary<string, object>)bar[0];
             Assert.Equal("folder", folder["type"]);
             Assert.Equal(new[] { "Download as flv", "Download as MP4", "Download as HD720P", "Download as HD1080P" }, Names((object[])folder["children"]));
             Assert.Equal(original, File.ReadAllText(Bookmarks + "_backup"));
