@@ -68,9 +68,8 @@ namespace YoutubeFileHack13
 
         private void BtnAdd_Click(object sender, EventArgs e)
         {
-            // The check uses a relative path, so it depends on the process's current directory.
-            // The registry value below uses BaseDirectory instead.
-            bool exists = System.IO.File.Exists("syvozo.htm");
+            // The page is looked for beside the program, where the registry value below points.
+            bool exists = System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "syvozo.htm"));
             if (exists == true)
             {
                 try
@@ -123,10 +122,10 @@ namespace YoutubeFileHack13
                 );
             // cc counts the lines read. Input line 5 is replaced by the folder block and is never
             // copied itself. Every other line is copied unchanged.
+            cc = 0;
             do
             {
-                // cc is a field, not a local, so it must be back at 0 before each run. It is reset
-                // only after a run that finishes normally.
+                // cc is a field, not a local, so it is set back to 0 before each run.
                 cc++;
                 strLine = tr.ReadLine();
                 // If the file has fewer than four lines, the loop ends before cc reaches 5 and
@@ -197,6 +196,7 @@ namespace YoutubeFileHack13
             if (MessageBox.Show("This feature will Add the Bookmarks option to your Google Chrome Web Browser.\r\n\r\nDo you want to continue?", "Youtube File Hack", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 AddBookMarks();
+                bool backupMade = false;
                 try
                 {
                     // Clears attributes such as read-only, which would otherwise make the Delete
@@ -209,6 +209,7 @@ namespace YoutubeFileHack13
                     File.Copy(
                         Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks",
                         Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks_backup", true);
+                    backupMade = true;
                     File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks");
                     // The new content goes in by copy and delete rather than a move. Bookmarks_tmp
                     // stays behind if a later step throws.
@@ -218,11 +219,15 @@ namespace YoutubeFileHack13
                 }
                 catch
                 {
-                    // Any failure in the swap puts the backup back over Bookmarks. Chrome only
-                    // picks up the change after a restart.
-                    File.Copy(
-                       Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks_backup",
-                       Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks", true);
+                    // A failure after this run's backup is made puts that backup back over Bookmarks;
+                    // before it, Bookmarks is still untouched. Chrome only picks up the change after
+                    // a restart.
+                    if (backupMade)
+                    {
+                        File.Copy(
+                           Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks_backup",
+                           Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks", true);
+                    }
                     MessageBox.Show("Error: Bookmarks Backup was installed", "Youtube File Hack", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -245,12 +250,14 @@ namespace YoutubeFileHack13
                     , true);
                 if(rk != null)
                 {
+                    rk.Close();
                     Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Internet Explorer\Low Rights\ElevationPolicy\{FAF00ADA-C6A2-4A6A-A2F8-A61C213A113C}");
                 }
                 rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Low Rights\ElevationPolicy\{3EF699DB-9CB7-4EA8-B9B2-2C482C8D1F9D}"
                     , true);
                 if (rk != null)
                 {
+                    rk.Close();
                     Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Internet Explorer\Low Rights\ElevationPolicy\{3EF699DB-9CB7-4EA8-B9B2-2C482C8D1F9D}");
                 }
                 // If the menu key is absent, the method returns early and shows no confirmation.
@@ -260,6 +267,7 @@ namespace YoutubeFileHack13
                 if (rk != null)
                 {
                     rk.DeleteValue("Contexts");
+                    rk.Close();
                     Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Internet Explorer\MenuExt\>> Download This Youtube Video - TorsaNix");
                 }
                 else

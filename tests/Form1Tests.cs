@@ -127,7 +127,6 @@ namespace YoutubeFileHack.Tests
         [Fact]
         public void SetUpWritesTheMenuKeyWhenThePageIsThere()
         {
-            File.Copy(Path.Combine(Output, "syvozo.htm"), "syvozo.htm");
             Open();
             Assert.Equal(new[] { "Settings has been added" }, Click("BtnAdd"));
             using (var key = Registry.CurrentUser.OpenSubKey(MenuKey))
@@ -141,8 +140,17 @@ namespace YoutubeFileHack.Tests
         [Fact]
         public void SetUpStartsDetectWhenThePageIsMissing()
         {
-            Open();
-            Assert.Empty(Click("BtnAdd"));
+            var page = Path.Combine(Output, "syvozo.htm");
+            File.Move(page, page + "_");
+            try
+            {
+                Open();
+                Assert.Empty(Click("BtnAdd"));
+            }
+            finally
+            {
+                File.Move(page + "_", page);
+            }
             WaitFor("detect.exe.log");
             Assert.Null(Registry.CurrentUser.OpenSubKey(MenuKey));
         }
@@ -150,7 +158,6 @@ namespace YoutubeFileHack.Tests
         [Fact]
         public void RemoveDeletesTheKeysAndIsSilentWithoutTheMenuKey()
         {
-            File.Copy(Path.Combine(Output, "syvozo.htm"), "syvozo.htm");
             Open();
             Registry.CurrentUser.CreateSubKey(Keys[1]).Close();
             Registry.CurrentUser.CreateSubKey(Keys[2]).Close();
@@ -180,6 +187,21 @@ namespace YoutubeFileHack.Tests
 
             Click("BtnAddBookmarks", DialogResult.Yes);
             Assert.Equal(new[] { "Youtube", "Youtube", "Example" }, Names(Bar()));
+        }
+
+        [Fact]
+        public void AddBookmarksKeepsTheBookmarksWhenTheBackupCannotBeWritten()
+        {
+            LayChrome();
+            var original = File.ReadAllText(Bookmarks);
+            File.WriteAllText(Bookmarks + "_backup", "{}");
+            Open();
+            // Another program reading the old backup keeps it from being overwritten.
+            using (new FileStream(Bookmarks + "_backup", FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.StartsWith("Error", Click("BtnAddBookmarks", DialogResult.Yes).Last());
+            }
+            Assert.Equal(original, File.ReadAllText(Bookmarks));
         }
 
         [Fact]
