@@ -11,7 +11,7 @@ namespace YoutubeFileHack13
 {
     public partial class Form1 : Form
     {
-        int cc;
+        int lineCount;
         public Form1()
         {
             InitializeComponent();
@@ -120,17 +120,17 @@ namespace YoutubeFileHack13
             TextWriter tw = new StreamWriter(
                 Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Google\Chrome\User Data\Default\Bookmarks_tmp"
                 );
-            // cc counts the lines read. Input line 5 is replaced by the folder block and is never
-            // copied itself. Every other line is copied unchanged.
-            cc = 0;
+            // lineCount counts the lines read. Input line 5 is replaced by the folder block and is
+            // never copied itself. Every other line is copied unchanged.
+            lineCount = 0;
             do
             {
-                // cc is a field, not a local, so it is set back to 0 before each run.
-                cc++;
+                // lineCount is a field, not a local, so it is set back to 0 before each run.
+                lineCount++;
                 strLine = tr.ReadLine();
-                // If the file has fewer than four lines, the loop ends before cc reaches 5 and
-                // nothing is inserted.
-                if (cc == 5)
+                // If the file has fewer than four lines, the loop ends before lineCount reaches 5
+                // and nothing is inserted.
+                if (lineCount == 5)
                 {
                     // The indentation and key order copy the layout of Chrome's file. The block
                     // opens a "children" list whose first element is the new folder.
@@ -180,7 +180,7 @@ namespace YoutubeFileHack13
                 }
                 else
                 {
-                    if (cc != 5)
+                    if (lineCount != 5)
                     {
                         tw.WriteLine(strLine);
                     }
@@ -188,7 +188,7 @@ namespace YoutubeFileHack13
             } while (!(strLine == null));
             tw.Close();
             tr.Close();
-            cc = 0;
+            lineCount = 0;
         }
 
         private void BtnAddBookmarks_Click(object sender, EventArgs e)
