@@ -188,7 +188,6 @@ namespace YoutubeFileHack13
             } while (!(strLine == null));
             tw.Close();
             tr.Close();
-            lineCount = 0;
         }
 
         private void BtnAddBookmarks_Click(object sender, EventArgs e)

@@ -133,7 +133,7 @@ namespace YoutubeFileHack.Tests
             {
                 Assert.Equal(RegistryValueKind.DWord, key.GetValueKind("Contexts"));
                 Assert.Equal(35, key.GetValue("Contexts"));
-                Assert.Equal(AppDomain.CurrentDomain.BaseDirectory + "syvozo.htm", key.GetValue(""));
+                Assert.Equal(Output + "syvozo.htm", key.GetValue(""));
             }
         }
 
